@@ -23,6 +23,7 @@ public class Settings : MonoBehaviour
         // A stored country means setup was done before, so it goes straight to the signup screen.
         if(PlayerPrefs.GetString("CompCountry") != "")
         {
+            countrySelected = PlayerPrefs.GetString("CompCountry");
             setupCanvas.SetActive(false);
             signupCanvas.SetActive(true);
         }
@@ -81,7 +82,7 @@ public class Settings : MonoBehaviour
 
     private void Update()
     {
-        // Writes every frame, so a fresh session with no choice yet stores an empty value again.
+        // Writes every frame; Awake loads a stored country first, so a later launch keeps it.
         PlayerPrefs.SetString("CompCountry", countrySelected);
         PlayerPrefs.Save();
     }
