@@ -32,7 +32,6 @@ public class SignUpScript : MonoBehaviour
 
     void Awake()
     {
-        // Checks the key "UsersTeam", but the setters store the team under "UsersTeamName".
         if(PlayerPrefs.GetString("UsersName")!="" || PlayerPrefs.GetString("UsersEmail") != "" || PlayerPrefs.GetString("UsersTeam") != "" || PlayerPrefs.GetString("UsersTeamNumber") != "")
         {
             Debug.Log("Signed Up");
@@ -45,7 +44,7 @@ public class SignUpScript : MonoBehaviour
         {
             // Checks the saved PlayerPrefs values rather than the fields, though each setter
             // writes both together.
-            if(PlayerPrefs.GetString("UsersName") =="" || PlayerPrefs.GetString("UsersEmail") == "" || PlayerPrefs.GetString("UsersTeamName") == "" || PlayerPrefs.GetString("UsersTeamNumber") == "")
+            if(PlayerPrefs.GetString("UsersName") =="" || PlayerPrefs.GetString("UsersEmail") == "" || PlayerPrefs.GetString("UsersTeam") == "" || PlayerPrefs.GetString("UsersTeamNumber") == "")
             {
                 Debug.Log("Error : A text box does not have a value");
                 return;
@@ -74,7 +73,7 @@ public class SignUpScript : MonoBehaviour
         teamNumber = PlayerPrefs.GetString("UsersTeamNumber");
 
         // The button unlocks as soon as any one stored value is present, not all of them.
-        if(PlayerPrefs.GetString("UsersName") != "" || PlayerPrefs.GetString("UsersTeam") != "" || PlayerPrefs.GetString("UsersTeamNumber") != "" || PlayerPrefs.GetString("UsersTeamNumber") != "")
+        if(PlayerPrefs.GetString("UsersName") != "" || PlayerPrefs.GetString("UsersEmail") != "" || PlayerPrefs.GetString("UsersTeam") != "" || PlayerPrefs.GetString("UsersTeamNumber") != "")
         {
             viewData.interactable = true;
         }
@@ -130,7 +129,7 @@ public class SignUpScript : MonoBehaviour
     {
         usersTeamName = s;
 
-        PlayerPrefs.SetString("UsersTeamName", s);
+        PlayerPrefs.SetString("UsersTeam", s);
         PlayerPrefs.Save();
     }
 
