@@ -58,11 +58,6 @@ namespace UnityEngine
             bools[name] = value;
         }
 
-        public bool GetBool(string name)
-        {
-            return bools.TryGetValue(name, out var value) && value;
-        }
-
         // What the start shows for an animator: each parameter and its value.
         public override string ToString()
         {
