@@ -256,7 +256,7 @@ public class FormSend : MonoBehaviour
     public static string southernCross2024URL = "https://docs.google.com/forms/u/0/d/e/SC2024_FORM_ID/formResponse";
     public static string ddu2024URL = "https://docs.google.com/forms/u/0/d/e/DDU2024_FORM_ID/formResponse";
     public static string southernCross2025URL = "https://docs.google.com/forms/u/0/d/e/SC2025_FORM_ID/formResponse";
-    public static string ddu2025URL = "";
+    public static string ddu2025URL = "https://docs.google.com/forms/u/0/d/e/DDU2025_FORM_ID/formResponse";
 
     public string URL;
 
@@ -347,7 +347,7 @@ public class FormSend : MonoBehaviour
         {
             compHandler = "CURL";
             customURL = PlayerPrefs.GetString("CustomURL");
-            customUrlDisplay.text = "Please work";
+            customUrlDisplay.text = customURL;
         });
 
 
@@ -520,8 +520,12 @@ public class FormSend : MonoBehaviour
 
         // URL is read when the coroutine starts, so a selection change made mid-send does not
         // redirect a request already created.
-        UnityWebRequest www = UnityWebRequest.Post(URL, form);
+        using UnityWebRequest www = UnityWebRequest.Post(URL, form);
         yield return www.SendWebRequest();
+        if (www.result != UnityWebRequest.Result.Success)
+        {
+            Debug.Log("Error : " + www.error);
+        }
     }
 
 //NOTE: Reefscape Methods and stuff
@@ -563,8 +567,12 @@ public class FormSend : MonoBehaviour
 
         // Uses the shared URL field, which is also the field the Cresendo path uses. Whichever
         // event is selected at click time receives the data.
-        UnityWebRequest www = UnityWebRequest.Post(URL, form);
+        using UnityWebRequest www = UnityWebRequest.Post(URL, form);
         yield return www.SendWebRequest();
+        if (www.result != UnityWebRequest.Result.Success)
+        {
+            Debug.Log("Error : " + www.error);
+        }
     }
 
 

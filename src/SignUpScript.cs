@@ -53,9 +53,9 @@ public class SignUpScript : MonoBehaviour
             current.SetActive(false);
             desired.SetActive(true);
 
-            // Sends the values held in the fields; the screen switch comes first and does not wait
-            // for the post.
-            StartCoroutine(PostUsersInfo(usersName, usersEmail, usersTeamNumber, usersTeamName));
+            // Sends the saved values that were just checked, so they hold after a restart too; the
+            // screen switch comes first and does not wait for the post.
+            StartCoroutine(PostUsersInfo(PlayerPrefs.GetString("UsersName"), PlayerPrefs.GetString("UsersEmail"), PlayerPrefs.GetString("UsersTeamNumber"), PlayerPrefs.GetString("UsersTeam")));
         });
 
         signUpButton.onClick.AddListener(() =>
@@ -85,8 +85,7 @@ public class SignUpScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Each entry key must match a question ID on the online form. The response is not checked, so
-    /// a failed post goes unnoticed.
+    /// Each entry key must match a question ID on the online form. A failed post is logged.
     /// </summary>
     IEnumerator PostUsersInfo(string UsersName, string UsersEmail, string UsersTeamNumber, string UsersTeamName)
     {
@@ -96,8 +95,12 @@ public class SignUpScript : MonoBehaviour
         form.AddField("entry.1126099846", UsersTeamNumber);
         form.AddField("entry.826237377", UsersTeamName);
 
-        UnityWebRequest www = UnityWebRequest.Post(URL, form);
+        using UnityWebRequest www = UnityWebRequest.Post(URL, form);
         yield return www.SendWebRequest();
+        if (www.result != UnityWebRequest.Result.Success)
+        {
+            Debug.Log("Error : " + www.error);
+        }
     }
 
     /// <summary>

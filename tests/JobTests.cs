@@ -62,6 +62,19 @@ public class JobTests : SceneTests
     }
 
     [Fact]
+    public void SignUpAfterARelaunchPostsTheSavedValues()
+    {
+        using var form = new FormReceiver();
+        Play("SignUpScript", "call SignUpScript.getUsersName Ada", "call SignUpScript.getUsersEmail ada@example.org",
+            "call SignUpScript.getUsersTeamNumber 9999", "call SignUpScript.getUsersTeamName Kiwis");
+
+        Play("SignUpScript", "set SignUpScript.URL " + form.url + "formResponse", "click SignUpScript.next");
+
+        Assert.Equal(new[] { "/formResponse", "entry.94499822 = Ada", "entry.1033857107 = ada@example.org",
+            "entry.1126099846 = 9999", "entry.826237377 = Kiwis" }, form.Lines);
+    }
+
+    [Fact]
     public void AnySignUpValueUnlocksViewData()
     {
         Play("SignUpScript", "show SignUpScript.viewData", "call SignUpScript.getUsersEmail ada@example.org", "show SignUpScript.viewData");
@@ -86,7 +99,7 @@ public class JobTests : SceneTests
         Play("FormSend", "show FormSend.URL", "show FormSend.beginCresendoButton", "show FormSend.beginReefscapeButton",
             "click FormSend.southernCross", "click FormSend.cresendo", "show FormSend.URL", "show FormSend.compSelected",
             "show FormSend.yearSelected", "show FormSend.beginCresendoButton", "show FormSend.beginReefscapeButton",
-            "call FormSend.saveCustomURL https://example.org/formResponse", "call FormSend.readCustomURL https://example.org/unsaved",
+            "click FormSend.duelDownUnder", "click FormSend.reefscape", "show FormSend.URL", "call FormSend.saveCustomURL https://example.org/formResponse", "call FormSend.readCustomURL https://example.org/unsaved",
             "click FormSend.createCustom", "show FormSend.URL");
 
         Assert.Equal(new[] { "FormSend.URL: ", "FormSend.beginCresendoButton: active, not interactable",
@@ -94,6 +107,7 @@ public class JobTests : SceneTests
             "FormSend.URL: https://docs.google.com/forms/u/0/d/e/SC2024_FORM_ID/formResponse",
             "FormSend.compSelected: Select Competition (Southern Cross 2024)", "FormSend.yearSelected: Select Game (Cresendo)",
             "FormSend.beginCresendoButton: active, interactable", "FormSend.beginReefscapeButton: inactive, not interactable",
+            "FormSend.URL: https://docs.google.com/forms/u/0/d/e/DDU2025_FORM_ID/formResponse",
             "FormSend.URL: https://example.org/formResponse" }, Printed());
     }
 
@@ -150,6 +164,22 @@ public class JobTests : SceneTests
             "entry.1851298227 = 1", "entry.1554109905 = Defence", "entry.1015285560 = 2", "entry.744284072 = 3",
             "entry.654259238 = 7", "entry.1953811714 = 8", "entry.1500495953 = 10", "entry.1407952883 = 9",
             "entry.2085673757 = 11", "entry.1648586494 = 12", "entry.466724821 = Parked" }, form.Lines);
+    }
+
+    [Theory]
+    [InlineData("sendButton")]
+    [InlineData("sendButtonReefscape")]
+    public void AFailedSendIsReported(string send)
+    {
+        string url;
+        using (var closed = new FormReceiver())
+        {
+            url = closed.url;
+        }
+
+        Play("FormSend", "call FormSend.saveCustomURL " + url + "formResponse", "click FormSend.createCustom", "click FormSend." + send);
+
+        Assert.StartsWith("Error : ", Assert.Single(Printed()));
     }
 
     [Fact]

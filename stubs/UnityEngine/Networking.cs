@@ -22,11 +22,21 @@ namespace UnityEngine.Networking
     {
     }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
+        public enum Result
+        {
+            Success,
+            ConnectionError,
+            ProtocolError
+        }
+
         static readonly HttpClient client = new HttpClient();
         readonly string url;
         readonly WWWForm form;
+
+        public Result result { get; private set; }
+        public string error { get; private set; }
 
         UnityWebRequest(string url, WWWForm form)
         {
@@ -39,18 +49,27 @@ namespace UnityEngine.Networking
             return new UnityWebRequest(url, form);
         }
 
-        // Sends at once and waits for the answer; a failure is printed, not thrown, as in Unity.
+        // Sends at once and waits for the answer; a failure is kept in result and error, not thrown,
+        // as in Unity.
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             try
             {
-                client.PostAsync(url, new FormUrlEncodedContent(form.fields)).GetAwaiter().GetResult();
+                using var response = client.PostAsync(url, new FormUrlEncodedContent(form.fields)).GetAwaiter().GetResult();
+                result = response.IsSuccessStatusCode ? Result.Success : Result.ProtocolError;
+                error = response.IsSuccessStatusCode ? null : "HTTP/1.1 " + (int)response.StatusCode + " " + response.ReasonPhrase;
             }
             catch (Exception e)
             {
-                Console.WriteLine("UnityWebRequest: the post to '" + url + "' failed: " + e.Message);
+                result = Result.ConnectionError;
+                error = e.Message;
             }
             return new UnityWebRequestAsyncOperation();
+        }
+
+        // The stand-in holds no native resources to release.
+        public void Dispose()
+        {
         }
     }
 }
