@@ -54,24 +54,14 @@ public class JobTests : SceneTests
             "call SignUpScript.getUsersEmail ada@example.org", "call SignUpScript.getUsersTeamNumber 9999",
             "click SignUpScript.next", "show SignUpScript.current",
             "call SignUpScript.getUsersTeamName Kiwis", "click SignUpScript.next", "show SignUpScript.current", "show SignUpScript.desired");
+        // A relaunch posts the saved values again, not the new session's empty fields.
+        Play("SignUpScript", "click SignUpScript.next");
 
         Assert.Equal(new[] { "Error : A text box does not have a value", "SignUpScript.current: active",
-            "SignUpScript.current: inactive", "SignUpScript.desired: active" }, Printed());
-        Assert.Equal(new[] { "/formResponse", "entry.94499822 = Ada", "entry.1033857107 = ada@example.org",
-            "entry.1126099846 = 9999", "entry.826237377 = Kiwis" }, form.Lines);
-    }
-
-    [Fact]
-    public void SignUpAfterARelaunchPostsTheSavedValues()
-    {
-        using var form = new FormReceiver();
-        Play("SignUpScript", "call SignUpScript.getUsersName Ada", "call SignUpScript.getUsersEmail ada@example.org",
-            "call SignUpScript.getUsersTeamNumber 9999", "call SignUpScript.getUsersTeamName Kiwis");
-
-        Play("SignUpScript", "set SignUpScript.URL " + form.url + "formResponse", "click SignUpScript.next");
-
-        Assert.Equal(new[] { "/formResponse", "entry.94499822 = Ada", "entry.1033857107 = ada@example.org",
-            "entry.1126099846 = 9999", "entry.826237377 = Kiwis" }, form.Lines);
+            "SignUpScript.current: inactive", "SignUpScript.desired: active", "Signed Up" }, Printed());
+        var posted = new[] { "/formResponse", "entry.94499822 = Ada", "entry.1033857107 = ada@example.org",
+            "entry.1126099846 = 9999", "entry.826237377 = Kiwis" };
+        Assert.Equal(posted.Concat(posted), form.Lines);
     }
 
     [Fact]
